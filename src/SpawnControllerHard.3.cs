@@ -291,29 +291,29 @@ public partial class SpawnControllerHard : MonoBehaviour
 	}
 	
 	[Serializable()]
-	internal sealed partial class ca : GenericGenerator<WaitForSeconds>
+	internal sealed partial class cg : GenericGenerator<WaitForSeconds>
 	{
 		/// <summary>
 		/// This holds the controller whose sp and e fields the steps read. Those fields are read
 		/// when each step runs, not when the generator is built.
 		/// </summary>
 		internal SpawnControllerHard gf;
-		public ca(SpawnControllerHard self_)
+		public cg(SpawnControllerHard self_)
 		{
 			gf = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new cb(gf);
+			return new ch(gf);
 		}
 		
 		[Serializable()]
-		internal sealed partial class cb : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class ch : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal SpawnControllerHard gg;
-			public cb(SpawnControllerHard self_)
+			internal SpawnControllerHard gm;
+			public ch(SpawnControllerHard self_)
 			{
-				gg = self_;
+				gm = self_;
 			}
 		}
 	}

@@ -5,16 +5,6 @@ using System.Collections.Generic;
 
 public partial class SpawnControllerHard : UnityEngine.MonoBehaviour
 {
-    /// <summary>
-    /// Spawn is looked up by name at run time through the UnityScript runtime, so renaming
-    /// EnemySpawner.Spawn or changing its single parameter breaks every wave here without a compile
-    /// error.
-    /// </summary>
-    private static void SpawnAt(UnityEngine.Component spawner, object enemy)
-    {
-        UnityRuntimeServices.Invoke(spawner, "Spawn", new object[] { enemy }, typeof(UnityEngine.MonoBehaviour));
-    }
-
     internal sealed partial class cg : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal sealed partial class ch : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator

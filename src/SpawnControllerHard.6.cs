@@ -5,14 +5,6 @@ using UnityEngine;
 
 public partial class SpawnControllerHard : MonoBehaviour
 {
-    private static void SpawnAt(Component spawner, object enemy)
-    {
-        // The method is looked up by the name "Spawn" when the game runs, so renaming or changing
-        // that method's parameters on the spawner shows up as a runtime failure, not a compile
-        // error.
-        UnityScript.Lang.UnityRuntimeServices.Invoke(spawner, "Spawn", new object[1] { enemy }, typeof(MonoBehaviour));
-    }
-
     internal sealed partial class cm : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class cn : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator

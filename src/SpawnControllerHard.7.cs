@@ -333,14 +333,14 @@ public partial class SpawnControllerHard : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class cw : GenericGenerator<WaitForSeconds>
+    internal sealed partial class br : GenericGenerator<WaitForSeconds>
     {
         /// <summary>
         /// The controller that this generator passes on to each new enumerator it creates.
         /// </summary>
         internal SpawnControllerHard hb;
 
-        public cw(SpawnControllerHard self_)
+        public br(SpawnControllerHard self_)
         {
             hb = self_;
         }
@@ -349,17 +349,17 @@ public partial class SpawnControllerHard : MonoBehaviour
         {
             // A new enumerator is returned on each call, so every enumeration starts from its own
             // first state.
-            return new cx(hb);
+            return new bs(hb);
         }
 
         [Serializable]
-        internal sealed partial class cx : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class bs : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal SpawnControllerHard hc;
+            internal SpawnControllerHard fy;
 
-            public cx(SpawnControllerHard self_)
+            public bs(SpawnControllerHard self_)
             {
-                hc = self_;
+                fy = self_;
             }
         }
     }

@@ -168,6 +168,54 @@ public partial class SpawnControllerHard : MonoBehaviour {
         sp2.GetComponent<EnemySpawner>().Spawn(e2);
     }
 
+    public System.Collections.IEnumerator Level4() {
+        return new br(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level5() {
+        return new SecondWaveGenerator(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level6() {
+        return new bv(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level7() {
+        return new bx(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level8() {
+        return new cg(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level9() {
+        return new ci(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level10() {
+        return new ck(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level11() {
+        return new cm(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level12() {
+        return new co(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level13() {
+        return new cq(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level14() {
+        return new cs(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator Level15() {
+        return new cu(this).GetEnumerator();
+    }
+
     public void Main() {
     }
 }
