@@ -45,6 +45,8 @@ public abstract class GameTest
         return $"{p.x:F0} {Screen.height - p.y:F0}";
     }
 
+    protected static void Near(Vector3 expected, Vector3 actual) => Assert.True(Vector3.Distance(expected, actual) < 1, $"{actual} is not near {expected}");
+
     protected static T Field<T>(object target, string name) =>
         (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(target);
 
