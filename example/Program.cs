@@ -29,7 +29,7 @@ public static class Commands
             case "rclick" when w.Length == 3: Player.Click(F(w[1]), F(w[2]), 1); break;
             case "move" when w.Length == 3: Player.Move(F(w[1]), F(w[2])); break;
             case "key" when w.Length == 2: Player.Key(w[1]); break;
-            case "axis" when w.Length == 3: Player.Axis(w[1], F(w[2])); break;
+            case "axis" when w.Length >= 3: Player.Axis(string.Join(" ", w[1..^1]), F(w[^1])); break;
             case "run" when w.Length == 2: Player.Run(F(w[1])); break;
             case "screen": Console.Write(Player.Screen()); break;
             default: Console.WriteLine("commands: click X Y | rclick X Y | move X Y | key NAME | axis NAME VALUE | run SECONDS | screen"); break;
