@@ -72,7 +72,7 @@ public static class Scenes
         root.AddComponent<Renderer>();
         var launcher = Player.Prefab("Launcher");
         launcher.transform.parent = root.transform;
-        launcher.AddComponent<AudioSource>().clip = new AudioClip("Shot", 0.3f);
+        launcher.AddComponent<AudioSource>().clip = new AudioClip("Shot", 0.5f);
         if (kind == 3)
         {
             // The turret's range is inside the lightning's, so the strike always has a target.
@@ -164,7 +164,7 @@ public static class Scenes
         var sp = new GameObject[points];
         for (int i = 0; i < points; i++)
         {
-            sp[i] = new GameObject("sp" + (i + 1));
+            sp[i] = new GameObject(SpawnName(level, i));
             sp[i].transform.position = new Vector3(1550 + 100f * i / (points - 1), 6, 1650);
             sp[i].AddComponent<EnemySpawner>();
         }

@@ -68,7 +68,6 @@ namespace UnityEngine
         public ContactPoint[] contacts;
         public Rigidbody rigidbody => collider.attachedRigidbody;
         public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
     }
 
     public static class Physics
