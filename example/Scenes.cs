@@ -36,7 +36,7 @@ public static class Scenes
     }
 
     /// <summary>An enemy walking the path toward the goal (toward lower z).</summary>
-    public static GameObject Enemy(string name, float hitPoints, int gold, float speed, GameObject blast, GameObject corpse)
+    static GameObject Enemy(string name, float hitPoints, int gold, float speed, GameObject blast, GameObject corpse)
     {
         GameObject e = Box(Player.Prefab(name), Vector3.zero, new Vector3(16, 12, 16), 9);
         e.tag = "Enemy";

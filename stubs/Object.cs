@@ -109,31 +109,29 @@ namespace UnityEngine
         public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
 
         /// <summary>Calls the method on every MonoBehaviour here, disabled ones too.</summary>
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
-        {
-            if (!Player.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
-                Player.Log($"SendMessage {methodName} has no receiver!");
-        }
+        public void SendMessage(string methodName, object value, SendMessageOptions options) =>
+            Deliver("SendMessage", new[] { this }, methodName, value, options);
 
         public void BroadcastMessage(string methodName) => BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver);
 
         /// <summary>Sends to this object and every child below it.</summary>
-        public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-        {
-            bool received = false;
-            foreach (GameObject go in transform.Tree().Select(t => t.gameObject).ToList())
-                received |= Player.Send(go, methodName, value);
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Player.Log($"BroadcastMessage {methodName} has no receiver!");
-        }
+        public void BroadcastMessage(string methodName, object value, SendMessageOptions options) =>
+            Deliver("BroadcastMessage", transform.Tree().Select(t => t.gameObject), methodName, value, options);
 
         /// <summary>Sends to this object and each of its parents.</summary>
-        public void SendMessageUpwards(string methodName)
+        public void SendMessageUpwards(string methodName) =>
+            Deliver("SendMessage", Upwards(), methodName, null, SendMessageOptions.RequireReceiver);
+
+        IEnumerable<GameObject> Upwards()
+        {
+            for (Transform t = transform; t != null; t = t.parent) yield return t.gameObject;
+        }
+
+        static void Deliver(string kind, IEnumerable<GameObject> targets, string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
-            for (Transform t = transform; t != null; t = t.parent)
-                received |= Player.Send(t.gameObject, methodName, null);
-            if (!received) Player.Log($"SendMessage {methodName} has no receiver!");
+            foreach (GameObject go in targets.ToList()) received |= Player.Send(go, methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver) Player.Log($"{kind} {methodName} has no receiver!");
         }
 
         public static GameObject Find(string name) => Player.objects.FirstOrDefault(o => o.name == name && !o.destroyed);

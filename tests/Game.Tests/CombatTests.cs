@@ -17,8 +17,7 @@ public class CombatTests : GameTest
     /// <summary>A tower's projectile sent straight down, carrying damage as its launcher hands it on.</summary>
     static Rigidbody Drop(int tower, int level, Vector3 from, int damage)
     {
-        MonoBehaviour attacher = new MonoBehaviour[] { Camera.GetComponent<ArrowTowerAttacher>(), Camera.GetComponent<CannonTowerAttacher>(), Camera.GetComponent<FireTowerAttacher>() }[tower];
-        Rigidbody prefab = Field<GameObject>(attacher, "pTower").GetComponentInChildren<Launcher>().projectiles[level];
+        Rigidbody prefab = TowerPrefab(tower).GetComponentInChildren<Launcher>().projectiles[level];
         var shot = (Rigidbody)Object.Instantiate(prefab, from, Quaternion.identity);
         shot.velocity = new Vector3(0, -50, 0);
         shot.SendMessage("DamageChanger", damage);

@@ -50,11 +50,13 @@ public abstract class GameTest
     protected static T Field<T>(object target, string name) =>
         (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(target);
 
-    /// <summary>A tower as its attacher places it (attacher 0 to 4: arrow, cannon, fire, lightning, doom).</summary>
+    /// <summary>The tower prefab that attacher kind places (0 to 4: arrow, cannon, fire, lightning, doom).</summary>
+    protected static GameObject TowerPrefab(int kind) => Field<GameObject>(new MonoBehaviour[] { Camera.GetComponent<ArrowTowerAttacher>(), Camera.GetComponent<CannonTowerAttacher>(), Camera.GetComponent<FireTowerAttacher>(), Camera.GetComponent<LightningTowerAttacher>(), Camera.GetComponent<DoomTowerAttacher>() }[kind], "pTower");
+
+    /// <summary>A tower as its attacher places it.</summary>
     protected static GameObject Tower(int kind, Vector3 position)
     {
-        MonoBehaviour attacher = new MonoBehaviour[] { Camera.GetComponent<ArrowTowerAttacher>(), Camera.GetComponent<CannonTowerAttacher>(), Camera.GetComponent<FireTowerAttacher>(), Camera.GetComponent<LightningTowerAttacher>(), Camera.GetComponent<DoomTowerAttacher>() }[kind];
-        return (GameObject)Object.Instantiate(Field<GameObject>(attacher, "pTower"), position, Quaternion.identity);
+        return (GameObject)Object.Instantiate(TowerPrefab(kind), position, Quaternion.identity);
     }
 
     /// <summary>An enemy as a spawn point sends it.</summary>
