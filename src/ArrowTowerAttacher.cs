@@ -35,15 +35,15 @@ public class ArrowTowerAttacher : MonoBehaviour
     tempTower.BroadcastMessage("enableVis");
 	tempTower.renderer.enabled = true;
     Ray ray = camera.ScreenPointToRay (Input.mousePosition);
-    // This first ray finds any collider, and its result is overwritten by the ground-only cast
-    // below.
+    // This first ray finds any collider, and its hit places the preview; the ground-only cast
+    // below keeps no hit data.
     bool hitSomething = Physics.Raycast (ray, out hit, 2000f);
     int layerMask = 1 << 10; // only calculate the ground hit
     // Layer 10 counts as forbidden ground, so a hit here marks the spot as invalid.
-    bool hitGround = Physics.Raycast (ray, out hit, 2000f, layerMask);
+    bool hitGround = Physics.Raycast (ray, 2000f, layerMask);
     
     // The preview only follows the mouse while the player can afford it. It sits 50 units out
-    // along the surface normal of the ground-layer hit.
+    // along the surface normal of the first ray's hit.
     if ( hitSomething && otherScript.goldAmount >= cost)
     { 
         Vector3 temp = hit.point;
@@ -84,10 +84,11 @@ public class ArrowTowerAttacher : MonoBehaviour
  
  public IEnumerator TowerPlace()
  {
-	 // Waits 0.2 s, then checks buttonHit so that a click on a GUI button places no tower.
+	 // Waits 0.2 s, then checks buttonHit so that a click on a GUI button places no tower, and
+	 // that the tool is still on, so that a second click or a cancel places none either.
 	 yield return new WaitForSeconds (.2f);
 	 // Gold is checked again because it may have changed during the wait.
-	 if(otherScript.buttonHit==false)
+	 if(enabled && otherScript.buttonHit==false)
 		 if(otherScript.goldAmount >= cost)
 		 {
 			 permTower = (GameObject) UnityEngine.Object.Instantiate(pTower, tempTower.transform.position, tempTower.transform.rotation);

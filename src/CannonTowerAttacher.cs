@@ -35,7 +35,7 @@ public class CannonTowerAttacher : MonoBehaviour
     bool hitSomething = Physics.Raycast (ray, out hit, 2000f);
     // Layer 10 counts as forbidden ground.
     int layerMask = 1 << 10; // only calculate the ground hit
-    bool hitGround = Physics.Raycast (ray, out hit, 2000f, layerMask);
+    bool hitGround = Physics.Raycast (ray, 2000f, layerMask);
     
     // The preview follows the cursor only while gold >= cost, lifted 50 units along the hit
     // normal.
@@ -76,9 +76,9 @@ public class CannonTowerAttacher : MonoBehaviour
  
  public IEnumerator TowerPlace()
  {
-	 // After 0.2 s, placement needs no GUI click and enough gold.
+	 // After 0.2 s, placement needs the tool still on, no GUI click and enough gold.
 	 yield return new WaitForSeconds (.2f);
-	 if(otherScript.buttonHit==false)
+	 if(enabled && otherScript.buttonHit==false)
 		 if(otherScript.goldAmount >= cost)
 		 {
 			 permTower = (GameObject) UnityEngine.Object.Instantiate(pTower, tempTower.transform.position, tempTower.transform.rotation);

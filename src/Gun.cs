@@ -56,11 +56,12 @@ public void  EnemyTracker (){
 			   if(target == null || Vector3.Distance(target.transform.position,transform.position) >attackRange)
 				{
 				  GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+				  target2 = null;
 				  foreach(GameObject enemy in enemies)
 				  {
 				     distance = Vector3.Distance(enemy.transform.position,transform.position);
 				  // Among enemies in range, target2 becomes the one with the lowest z. target2 is
-				  // never cleared here, so a destroyed target2 reads as null and gets replaced.
+				  // cleared before each search, so one that left the range is not kept.
 				  if(distance < attackRange)
 				   {
 				   if(target2 == null)

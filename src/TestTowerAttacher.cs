@@ -26,7 +26,7 @@ public class TestTowerAttacher : MonoBehaviour
     bool hitSomething = Physics.Raycast (ray, out hit, 1000.0F);
     int layerMask = 1 << 10; // only calculate the ground hit
     // Layer 10 counts as forbidden ground.
-    bool hitGround = Physics.Raycast (ray, out hit, 1000.0F, layerMask);
+    bool hitGround = Physics.Raycast (ray, 1000.0F, layerMask);
     
     if ( hitSomething )
     { 

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -124,14 +123,16 @@ namespace UnityEngine
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) => Raycast(ray, out hitInfo, distance, -1);
 
+        public static bool Raycast(Ray ray, float distance, int layerMask) => Raycast(ray, out _, distance, layerMask);
+
         /// <summary>
         /// The nearest box within distance on a layer in layerMask; a box that holds the origin is
-        /// passed over. With no hit, hitInfo is left as the caller had it.
+        /// passed over. With no hit, hitInfo is empty.
         /// </summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
         {
             bool found = false;
-            Unsafe.SkipInit(out hitInfo);
+            hitInfo = default;
             foreach (Collider c in Colliders())
             {
                 if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;

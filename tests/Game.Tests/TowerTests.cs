@@ -26,6 +26,19 @@ public class TowerTests : GameTest
         Assert.False(Preview.transform.Find("Part").GetComponent<Renderer>().enabled);
     }
 
+    [Theory]
+    [InlineData(0, 40), InlineData(1, 70), InlineData(2, 250), InlineData(3, 600), InlineData(4, 1000)]
+    public void EachTowerButtonPlacesOneTowerUnderTheCursorForADoubleClick(int kind, int cost)
+    {
+        Play(3);
+        Hud.goldAmount = 2000;
+        string name = TowerPrefab(kind).name + "(Clone)";
+        Do($"click {160 + 70 * kind} 720", "run 0.5", "move " + At(Beside), "click " + At(Beside), "run 0.1", "click " + At(Beside), "run 0.5");
+        Assert.Equal(1, Count(name));
+        Near(Beside + new Vector3(0, 50, 0), GameObject.Find(name).transform.position);
+        Assert.Equal(2000 - cost, Hud.goldAmount);
+    }
+
     [Fact]
     public void PlacementIsRefusedOverThePathAfterAButtonClickAndWithoutGold()
     {
@@ -51,9 +64,10 @@ public class TowerTests : GameTest
     public void RightClickCancelsPlacement()
     {
         Play(3);
-        Do("click 230 720", "run 0.5", "move " + At(Beside), "rclick " + At(Beside), "run 0.5");
+        Do("click 230 720", "run 0.5", "move " + At(Beside), "click " + At(Beside), "rclick " + At(Beside), "run 0.5");
         Assert.False(Camera.GetComponent<CannonTowerAttacher>().enabled);
         Assert.Equal(0, Count("CannonTower(Clone)"));
+        Assert.Equal(100, Hud.goldAmount);
         Assert.False(Field<GameObject>(Camera.GetComponent<CannonTowerAttacher>(), "tempTower").renderer.enabled);
     }
 
@@ -156,6 +170,9 @@ public class TowerTests : GameTest
         Assert.Equal(150, far.GetComponent<DamageReceiver>().hitPoints);
         Do("run 0.4");
         Assert.Equal(130, near.GetComponent<DamageReceiver>().hitPoints);
+        near.transform.position = new Vector3(1600, 6, 1100);
+        Do("run 0.1");
+        Assert.Equal(far, tower.GetComponent<Gun>().target);
     }
 
     [Fact]
