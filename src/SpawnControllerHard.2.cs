@@ -16,9 +16,9 @@ public partial class SpawnControllerHard : MonoBehaviour
 		UnityRuntimeServices.Invoke(spawner, "Spawn", new object[1] { enemy }, typeof(MonoBehaviour));
 	}
 
-	internal sealed partial class br : GenericGenerator<WaitForSeconds>
+	internal sealed partial class Level4Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class bs : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			/// <summary>
 			/// Each call runs one step: it spawns that step's enemies, then records the next step
@@ -38,70 +38,70 @@ public partial class SpawnControllerHard : MonoBehaviour
 						// GetComponent returns null when the spawn point has no EnemySpawner
 						// attached. The spawn point needs that component for every step that uses
 						// it.
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e3);
-						SpawnAt(fy.sp5.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(3, new WaitForSeconds(2f));
 						break;
 					case 3:
-						SpawnAt(fy.sp1.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp2.GetComponent(typeof(EnemySpawner)), fy.e3);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(4, new WaitForSeconds(2f));
 						break;
 					case 4:
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e3);
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e3);
-						SpawnAt(fy.sp5.GetComponent(typeof(EnemySpawner)), fy.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(5, new WaitForSeconds(2f));
 						break;
 					case 5:
-						SpawnAt(fy.sp1.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp2.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(6, new WaitForSeconds(2f));
 						break;
 					case 6:
-						SpawnAt(fy.sp1.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp2.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(7, new WaitForSeconds(2f));
 						break;
 					case 7:
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e3);
-						SpawnAt(fy.sp5.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(8, new WaitForSeconds(2f));
 						break;
 					case 8:
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e3);
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp5.GetComponent(typeof(EnemySpawner)), fy.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(9, new WaitForSeconds(2f));
 						break;
 					case 9:
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e4);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(10, new WaitForSeconds(2f));
 						break;
 					case 10:
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e4);
-						SpawnAt(fy.sp5.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						// This is the only pause in this wave longer than 2 seconds. Every other
 						// step waits 2 seconds, so the whole wave lasts about 25 seconds of pauses
 						// plus frame time.
 						result = Yield(11, new WaitForSeconds(3f));
 						break;
 					case 11:
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e4);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(12, new WaitForSeconds(2f));
 						break;
 					case 12:
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e4);
-						SpawnAt(fy.sp5.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(13, new WaitForSeconds(2f));
 						break;
 					case 13:
-						SpawnAt(fy.sp1.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp2.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e2);
 						// The last step yields null and parks the state at 1, so this step's
 						// result stays false and the coroutine ends after its final spawns with no
 						// trailing pause.
@@ -111,9 +111,9 @@ public partial class SpawnControllerHard : MonoBehaviour
 					// restart the wave from its opening step.
 					case 0:
 					default:
-						SpawnAt(fy.sp3.GetComponent(typeof(EnemySpawner)), fy.e2);
-						SpawnAt(fy.sp4.GetComponent(typeof(EnemySpawner)), fy.e3);
-						SpawnAt(fy.sp5.GetComponent(typeof(EnemySpawner)), fy.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(2, new WaitForSeconds(2f));
 						break;
 				}
@@ -123,7 +123,7 @@ public partial class SpawnControllerHard : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class SecondWaveGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class Level5Generator : GenericGenerator<WaitForSeconds>
 	{
 		/// <summary>
 		/// This holds the controller that owns the spawn points and enemy choices. Each enumerator
@@ -132,7 +132,7 @@ public partial class SpawnControllerHard : MonoBehaviour
 		/// </summary>
 		internal SpawnControllerHard self;
 
-		public SecondWaveGenerator(SpawnControllerHard self_)
+		public Level5Generator(SpawnControllerHard self_)
 		{
 			self = self_;
 		}
@@ -143,21 +143,21 @@ public partial class SpawnControllerHard : MonoBehaviour
 		/// </summary>
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new SecondWaveEnumerator(self);
+			return new Enumerator(self);
 		}
 
 		[Serializable]
-		internal sealed class SecondWaveEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal SpawnControllerHard self;
 
-			public SecondWaveEnumerator(SpawnControllerHard self_)
+			public Enumerator(SpawnControllerHard self_)
 			{
 				self = self_;
 			}
 
 			/// <summary>
-			/// This follows the same state layout as the first wave but has 16 steps. The pauses
+			/// This follows the same state layout as Level4 but has 16 steps. The pauses
 			/// grow from 2 to 6 seconds, adding up to 52 seconds in total
 			/// (2+2+2+2+3+4+4+4+4+4+4+5+4+4+6).
 			/// </summary>
@@ -273,28 +273,28 @@ public partial class SpawnControllerHard : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class bv : GenericGenerator<WaitForSeconds>
+	internal sealed partial class Level6Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal SpawnControllerHard gb;
+		internal SpawnControllerHard self;
 
-		public bv(SpawnControllerHard self_)
+		public Level6Generator(SpawnControllerHard self_)
 		{
-			gb = self_;
+			self = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bw(gb);
+			return new Enumerator(self);
 		}
 
 		[Serializable]
-		internal sealed partial class bw : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal SpawnControllerHard gc;
+			internal SpawnControllerHard self;
 
-			public bw(SpawnControllerHard self_)
+			public Enumerator(SpawnControllerHard self_)
 			{
-				gc = self_;
+				self = self_;
 			}
 		}
 	}

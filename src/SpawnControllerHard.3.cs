@@ -18,9 +18,9 @@ public partial class SpawnControllerHard : MonoBehaviour
 			}, typeof(MonoBehaviour));
 	}
 
-	internal sealed partial class bv : GenericGenerator<WaitForSeconds>
+	internal sealed partial class Level6Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class bw : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			/// <summary>
 			/// Each call runs one wave step and hands back the next delay. The default branch is
@@ -37,92 +37,92 @@ public partial class SpawnControllerHard : MonoBehaviour
 					case 1:
 						break;
 					case 2:
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e4);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e4);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e4);
 						// Steps 2 to 14 each wait 2 seconds. Adding the first 4-second wait and
 						// the 4-second wait after step 15 gives 4 + 13×2 + 4 = 34 seconds before
 						// the flood.
 						result = Yield(3, new WaitForSeconds(2));
 						break;
 					case 3:
-						SpawnAt(gc.sp1.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp2.GetComponent(typeof(EnemySpawner)), gc.e3);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(4, new WaitForSeconds(2));
 						break;
 					case 4:
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e4);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(5, new WaitForSeconds(2));
 						break;
 					case 5:
-						SpawnAt(gc.sp1.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp2.GetComponent(typeof(EnemySpawner)), gc.e4);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(6, new WaitForSeconds(2));
 						break;
 					case 6:
-						SpawnAt(gc.sp1.GetComponent(typeof(EnemySpawner)), gc.e2);
-						SpawnAt(gc.sp2.GetComponent(typeof(EnemySpawner)), gc.e3);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(7, new WaitForSeconds(2));
 						break;
 					case 7:
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e2);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(8, new WaitForSeconds(2));
 						break;
 					case 8:
-						SpawnAt(gc.sp6.GetComponent(typeof(EnemySpawner)), gc.e1);
-						SpawnAt(gc.sp7.GetComponent(typeof(EnemySpawner)), gc.e1);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e1);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e1);
 						result = Yield(9, new WaitForSeconds(2));
 						break;
 					case 9:
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(10, new WaitForSeconds(2));
 						break;
 					case 10:
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e6);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e6);
 						result = Yield(11, new WaitForSeconds(2));
 						break;
 					case 11:
-						SpawnAt(gc.sp6.GetComponent(typeof(EnemySpawner)), gc.e2);
-						SpawnAt(gc.sp7.GetComponent(typeof(EnemySpawner)), gc.e2);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(12, new WaitForSeconds(2));
 						break;
 					case 12:
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e2);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e4);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(13, new WaitForSeconds(2));
 						break;
 					case 13:
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e5);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e5);
 						result = Yield(14, new WaitForSeconds(2));
 						break;
 					case 14:
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e2);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e4);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(15, new WaitForSeconds(2));
 						break;
 					case 15:
-						SpawnAt(gc.sp6.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp1.GetComponent(typeof(EnemySpawner)), gc.e4);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e4);
 						// This is the only mid-wave pause longer than 2 seconds. It gives a
 						// breather just before all seven points fire at once.
 						result = Yield(16, new WaitForSeconds(4));
 						break;
 					case 16:
-						SpawnAt(gc.sp1.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp2.GetComponent(typeof(EnemySpawner)), gc.e2);
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp6.GetComponent(typeof(EnemySpawner)), gc.e2);
-						SpawnAt(gc.sp7.GetComponent(typeof(EnemySpawner)), gc.e2);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e2);
 						// This moves to the finished state, but its return value is not kept.
 						// MoveNext therefore returns false and the sequence ends right after the
 						// flood, with no wait after it.
@@ -131,9 +131,9 @@ public partial class SpawnControllerHard : MonoBehaviour
 					default:
 						// This is the first call, state 0. Any unexpected state would also land
 						// here and replay the opening step.
-						SpawnAt(gc.sp3.GetComponent(typeof(EnemySpawner)), gc.e3);
-						SpawnAt(gc.sp4.GetComponent(typeof(EnemySpawner)), gc.e4);
-						SpawnAt(gc.sp5.GetComponent(typeof(EnemySpawner)), gc.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(2, new WaitForSeconds(4));
 						break;
 				}
@@ -143,16 +143,16 @@ public partial class SpawnControllerHard : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// This is the enumerable for the second wave pattern. Each GetEnumerator call starts a fresh
+	/// This is the enumerable for Level7. Each GetEnumerator call starts a fresh
 	/// run from the first step, bound to the same controller.
 	/// </summary>
 	[Serializable()]
-	internal sealed class bx : GenericGenerator<WaitForSeconds>
+	internal sealed class Level7Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal SpawnControllerHard gd;
-		public bx(SpawnControllerHard self_)
+		internal SpawnControllerHard self;
+		public Level7Generator(SpawnControllerHard self_)
 		{
-			gd = self_;
+			self = self_;
 		}
 		/// <summary>
 		/// A new enumerator is returned each time, so two coroutines started from one instance keep
@@ -160,20 +160,20 @@ public partial class SpawnControllerHard : MonoBehaviour
 		/// </summary>
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bz(gd);
+			return new Enumerator(self);
 		}
 		
 		[Serializable()]
-		internal sealed class bz : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal SpawnControllerHard ge;
-			public bz(SpawnControllerHard self_)
+			internal SpawnControllerHard self;
+			public Enumerator(SpawnControllerHard self_)
 			{
-				ge = self_;
+				self = self_;
 			}
 			
 			/// <summary>
-			/// This uses the same state scheme as the first pattern. Default is the opening step,
+			/// This uses the same state scheme as Level6. Default is the opening step,
 			/// state 1 ends the run, and each step names the state to resume in.
 			/// </summary>
 			public override bool MoveNext()
@@ -184,94 +184,94 @@ public partial class SpawnControllerHard : MonoBehaviour
 					case 1:
 						break;
 					case 2:
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp1.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp2.GetComponent(typeof(EnemySpawner)), ge.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(3, new WaitForSeconds(2));
 						break;
 					case 3:
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(4, new WaitForSeconds(2));
 						break;
 					case 4:
-						SpawnAt(ge.sp1.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp2.GetComponent(typeof(EnemySpawner)), ge.e4);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(5, new WaitForSeconds(2));
 						break;
 					case 5:
-						SpawnAt(ge.sp7.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp6.GetComponent(typeof(EnemySpawner)), ge.e3);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(6, new WaitForSeconds(2));
 						break;
 					case 6:
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e5);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e4);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e5);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(7, new WaitForSeconds(2));
 						break;
 					case 7:
-						SpawnAt(ge.sp6.GetComponent(typeof(EnemySpawner)), ge.e2);
-						SpawnAt(ge.sp7.GetComponent(typeof(EnemySpawner)), ge.e2);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e2);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e2);
 						result = Yield(8, new WaitForSeconds(2));
 						break;
 					case 8:
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e5);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e4);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e5);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(9, new WaitForSeconds(2));
 						break;
 					case 9:
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e6);
-						SpawnAt(ge.sp6.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp7.GetComponent(typeof(EnemySpawner)), ge.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e6);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(10, new WaitForSeconds(2));
 						break;
 					case 10:
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e5);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e3);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e5);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(11, new WaitForSeconds(2));
 						break;
 					case 11:
-						// This step is the only one in the file that releases e7.
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e7);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e7);
+						// This step is the only one in Level7 that releases e7.
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e7);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e7);
 						result = Yield(12, new WaitForSeconds(2));
 						break;
 					case 12:
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp6.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp1.GetComponent(typeof(EnemySpawner)), ge.e4);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(13, new WaitForSeconds(2));
 						break;
 					case 13:
-						SpawnAt(ge.sp1.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp2.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e5);
-						// This step floods all seven points. Unlike the first pattern's flood, it
+						SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e5);
+						// This step floods all seven points. Unlike Level6's flood, it
 						// is followed by two smaller steps before the run ends.
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e6);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e5);
-						SpawnAt(ge.sp6.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp7.GetComponent(typeof(EnemySpawner)), ge.e3);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e6);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e5);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e3);
 						result = Yield(14, new WaitForSeconds(2));
 						break;
 					case 14:
-						SpawnAt(ge.sp6.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp7.GetComponent(typeof(EnemySpawner)), ge.e2);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e2);
 						// This is the only 1-second pause. The run totals 2 + 12×2 + 1 = 27
 						// seconds of waits.
 						result = Yield(15, new WaitForSeconds(1));
 						break;
 					case 15:
-						SpawnAt(ge.sp6.GetComponent(typeof(EnemySpawner)), ge.e3);
-						SpawnAt(ge.sp7.GetComponent(typeof(EnemySpawner)), ge.e2);
+						SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e3);
+						SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e2);
 						// This moves to the finished state, but its return value is not kept.
 						// MoveNext returns false, ending the run directly after this step.
 						Yield(1, null);
@@ -279,9 +279,9 @@ public partial class SpawnControllerHard : MonoBehaviour
 					default:
 						// This is the opening step, state 0, and it waits 2 seconds before state
 						// 2.
-						SpawnAt(ge.sp3.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp4.GetComponent(typeof(EnemySpawner)), ge.e4);
-						SpawnAt(ge.sp5.GetComponent(typeof(EnemySpawner)), ge.e4);
+						SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+						SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e4);
 						result = Yield(2, new WaitForSeconds(2));
 						break;
 				}
@@ -291,29 +291,29 @@ public partial class SpawnControllerHard : MonoBehaviour
 	}
 	
 	[Serializable()]
-	internal sealed partial class cg : GenericGenerator<WaitForSeconds>
+	internal sealed partial class Level8Generator : GenericGenerator<WaitForSeconds>
 	{
 		/// <summary>
 		/// This holds the controller whose sp and e fields the steps read. Those fields are read
 		/// when each step runs, not when the generator is built.
 		/// </summary>
-		internal SpawnControllerHard gf;
-		public cg(SpawnControllerHard self_)
+		internal SpawnControllerHard self;
+		public Level8Generator(SpawnControllerHard self_)
 		{
-			gf = self_;
+			self = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new ch(gf);
+			return new Enumerator(self);
 		}
 		
 		[Serializable()]
-		internal sealed partial class ch : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal SpawnControllerHard gm;
-			public ch(SpawnControllerHard self_)
+			internal SpawnControllerHard self;
+			public Enumerator(SpawnControllerHard self_)
 			{
-				gm = self_;
+				self = self_;
 			}
 		}
 	}

@@ -5,9 +5,9 @@ using System.Collections.Generic;
 
 public partial class SpawnControllerHard : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class cg : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class Level8Generator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class ch : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Enumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -52,9 +52,9 @@ public partial class SpawnControllerHard : UnityEngine.MonoBehaviour
                         // the centre e7 for e8.
                         return Yield(12, new UnityEngine.WaitForSeconds(6f));
                     case 12:
-                        SpawnAt(gm.sp3.GetComponent(typeof(EnemySpawner)), gm.e6);
-                        SpawnAt(gm.sp4.GetComponent(typeof(EnemySpawner)), gm.e8);
-                        SpawnAt(gm.sp5.GetComponent(typeof(EnemySpawner)), gm.e6);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e6);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e8);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e6);
                         // The Yield result is ignored and false is returned, so the wave ends
                         // right after this final spawn with no trailing wait. State 1 then falls
                         // to the default branch and stays finished.
@@ -71,15 +71,15 @@ public partial class SpawnControllerHard : UnityEngine.MonoBehaviour
             /// </summary>
             private void SpawnWave()
             {
-                SpawnAt(gm.sp3.GetComponent(typeof(EnemySpawner)), gm.e6);
-                SpawnAt(gm.sp4.GetComponent(typeof(EnemySpawner)), gm.e7);
-                SpawnAt(gm.sp5.GetComponent(typeof(EnemySpawner)), gm.e6);
+                SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e6);
+                SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e7);
+                SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e6);
             }
         }
     }
     
     [Serializable]
-    internal sealed class ci : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class Level9Generator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         /// <summary>
         /// This is the controller whose spawn points and enemy fields the enumerator reads. It is
@@ -88,7 +88,7 @@ public partial class SpawnControllerHard : UnityEngine.MonoBehaviour
         /// </summary>
         internal SpawnControllerHard owner;
         
-        public ci(SpawnControllerHard self_)
+        public Level9Generator(SpawnControllerHard self_)
         {
             this.owner = self_;
         }
@@ -197,11 +197,11 @@ public partial class SpawnControllerHard : UnityEngine.MonoBehaviour
     }
     
     [Serializable]
-    internal sealed class ck : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class Level10Generator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal SpawnControllerHard owner;
         
-        public ck(SpawnControllerHard self_)
+        public Level10Generator(SpawnControllerHard self_)
         {
             this.owner = self_;
         }
@@ -267,28 +267,28 @@ public partial class SpawnControllerHard : UnityEngine.MonoBehaviour
     }
     
     [Serializable]
-    internal sealed partial class cm : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class Level11Generator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal SpawnControllerHard gr;
+        internal SpawnControllerHard self;
         
-        public cm(SpawnControllerHard self_)
+        public Level11Generator(SpawnControllerHard self_)
         {
-            this.gr = self_;
+            this.self = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new cn(this.gr);
+            return new Enumerator(this.self);
         }
         
         [Serializable]
-        internal sealed partial class cn : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Enumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal SpawnControllerHard gs;
+            internal SpawnControllerHard self;
             
-            public cn(SpawnControllerHard self_)
+            public Enumerator(SpawnControllerHard self_)
             {
-                this.gs = self_;
+                this.self = self_;
             }
         }
     }

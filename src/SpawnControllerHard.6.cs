@@ -5,9 +5,9 @@ using UnityEngine;
 
 public partial class SpawnControllerHard : MonoBehaviour
 {
-    internal sealed partial class cm : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class Level11Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class cn : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>
             /// Each call runs one step of the wave and schedules the next step through _state. The
@@ -22,67 +22,67 @@ public partial class SpawnControllerHard : MonoBehaviour
                     case 1:
                         break;
                     case 2:
-                        SpawnAt(gs.sp1.GetComponent(typeof(EnemySpawner)), gs.e2);
-                        SpawnAt(gs.sp2.GetComponent(typeof(EnemySpawner)), gs.e2);
-                        SpawnAt(gs.sp3.GetComponent(typeof(EnemySpawner)), gs.e2);
-                        SpawnAt(gs.sp4.GetComponent(typeof(EnemySpawner)), gs.e2);
-                        SpawnAt(gs.sp5.GetComponent(typeof(EnemySpawner)), gs.e2);
-                        SpawnAt(gs.sp6.GetComponent(typeof(EnemySpawner)), gs.e2);
-                        SpawnAt(gs.sp7.GetComponent(typeof(EnemySpawner)), gs.e2);
+                        SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e2);
+                        SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e2);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e2);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e2);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e2);
+                        SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e2);
+                        SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e2);
                         // Delays after each step in this sequence are 2, 2, 2, 4, 6 and 8 seconds,
                         // so the last step fires 2+2+2+4+6+8 = 24 seconds after the first.
                         result = Yield(3, new WaitForSeconds((float)2));
                         break;
                     case 3:
-                        SpawnAt(gs.sp1.GetComponent(typeof(EnemySpawner)), gs.e3);
-                        SpawnAt(gs.sp2.GetComponent(typeof(EnemySpawner)), gs.e3);
-                        SpawnAt(gs.sp3.GetComponent(typeof(EnemySpawner)), gs.e3);
-                        SpawnAt(gs.sp4.GetComponent(typeof(EnemySpawner)), gs.e3);
-                        SpawnAt(gs.sp5.GetComponent(typeof(EnemySpawner)), gs.e3);
-                        SpawnAt(gs.sp6.GetComponent(typeof(EnemySpawner)), gs.e3);
-                        SpawnAt(gs.sp7.GetComponent(typeof(EnemySpawner)), gs.e3);
+                        SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e3);
+                        SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e3);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e3);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e3);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
+                        SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e3);
+                        SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e3);
                         result = Yield(4, new WaitForSeconds((float)2));
                         break;
                     case 4:
-                        SpawnAt(gs.sp1.GetComponent(typeof(EnemySpawner)), gs.e4);
-                        SpawnAt(gs.sp2.GetComponent(typeof(EnemySpawner)), gs.e4);
-                        SpawnAt(gs.sp3.GetComponent(typeof(EnemySpawner)), gs.e4);
-                        SpawnAt(gs.sp4.GetComponent(typeof(EnemySpawner)), gs.e4);
-                        SpawnAt(gs.sp5.GetComponent(typeof(EnemySpawner)), gs.e4);
-                        SpawnAt(gs.sp6.GetComponent(typeof(EnemySpawner)), gs.e4);
-                        SpawnAt(gs.sp7.GetComponent(typeof(EnemySpawner)), gs.e4);
+                        SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e4);
+                        SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e4);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e4);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e4);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e4);
+                        SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e4);
+                        SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e4);
                         result = Yield(5, new WaitForSeconds((float)4));
                         break;
                     case 5:
-                        SpawnAt(gs.sp1.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp2.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp3.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp4.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp5.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp6.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp7.GetComponent(typeof(EnemySpawner)), gs.e5);
+                        SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e5);
                         result = Yield(6, new WaitForSeconds((float)6));
                         break;
                     case 6:
                         // Only the outer spawn points, sp1 and sp7, get e4 here. The five middle
                         // points get e6.
-                        SpawnAt(gs.sp1.GetComponent(typeof(EnemySpawner)), gs.e4);
-                        SpawnAt(gs.sp2.GetComponent(typeof(EnemySpawner)), gs.e6);
-                        SpawnAt(gs.sp3.GetComponent(typeof(EnemySpawner)), gs.e6);
-                        SpawnAt(gs.sp4.GetComponent(typeof(EnemySpawner)), gs.e6);
-                        SpawnAt(gs.sp5.GetComponent(typeof(EnemySpawner)), gs.e6);
-                        SpawnAt(gs.sp6.GetComponent(typeof(EnemySpawner)), gs.e6);
-                        SpawnAt(gs.sp7.GetComponent(typeof(EnemySpawner)), gs.e4);
+                        SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e4);
+                        SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e6);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e6);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e6);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e6);
+                        SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e6);
+                        SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e4);
                         result = Yield(7, new WaitForSeconds((float)8));
                         break;
                     case 7:
-                        SpawnAt(gs.sp1.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp2.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp3.GetComponent(typeof(EnemySpawner)), gs.e7);
-                        SpawnAt(gs.sp4.GetComponent(typeof(EnemySpawner)), gs.e7);
-                        SpawnAt(gs.sp5.GetComponent(typeof(EnemySpawner)), gs.e7);
-                        SpawnAt(gs.sp6.GetComponent(typeof(EnemySpawner)), gs.e5);
-                        SpawnAt(gs.sp7.GetComponent(typeof(EnemySpawner)), gs.e5);
+                        SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e7);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e7);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e7);
+                        SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e5);
+                        SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e5);
                         // The return value of Yield is not kept, so MoveNext returns false here.
                         // The sequence moves to state 1 and ends right after these spawns, with no
                         // trailing wait.
@@ -92,13 +92,13 @@ public partial class SpawnControllerHard : MonoBehaviour
                         // This is the first step, reached while _state is still at its initial
                         // value. All seven points spawn e1, then the state moves to 2 after a
                         // 2-second wait.
-                        SpawnAt(gs.sp1.GetComponent(typeof(EnemySpawner)), gs.e1);
-                        SpawnAt(gs.sp2.GetComponent(typeof(EnemySpawner)), gs.e1);
-                        SpawnAt(gs.sp3.GetComponent(typeof(EnemySpawner)), gs.e1);
-                        SpawnAt(gs.sp4.GetComponent(typeof(EnemySpawner)), gs.e1);
-                        SpawnAt(gs.sp5.GetComponent(typeof(EnemySpawner)), gs.e1);
-                        SpawnAt(gs.sp6.GetComponent(typeof(EnemySpawner)), gs.e1);
-                        SpawnAt(gs.sp7.GetComponent(typeof(EnemySpawner)), gs.e1);
+                        SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e1);
+                        SpawnAt(self.sp2.GetComponent(typeof(EnemySpawner)), self.e1);
+                        SpawnAt(self.sp3.GetComponent(typeof(EnemySpawner)), self.e1);
+                        SpawnAt(self.sp4.GetComponent(typeof(EnemySpawner)), self.e1);
+                        SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e1);
+                        SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e1);
+                        SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e1);
                         result = Yield(2, new WaitForSeconds((float)2));
                         break;
                 }
@@ -108,7 +108,7 @@ public partial class SpawnControllerHard : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class co : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class Level12Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         /// <summary>
         /// Set once in the constructor. Every enumerator this generator creates reads the same
@@ -116,7 +116,7 @@ public partial class SpawnControllerHard : MonoBehaviour
         /// </summary>
         internal SpawnControllerHard controller;
 
-        public co(SpawnControllerHard self_)
+        public Level12Generator(SpawnControllerHard self_)
         {
             controller = self_;
         }
@@ -230,7 +230,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp3.GetComponent(typeof(EnemySpawner)), controller.e9);
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e9);
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e10);
-                        // The Yield result is dropped as in the other sequence, so MoveNext
+                        // The Yield result is dropped as in Level11, so MoveNext
                         // returns false and the sequence ends without a wait after this spawn.
                         Yield(1, (WaitForSeconds)null);
                         break;
@@ -251,34 +251,34 @@ public partial class SpawnControllerHard : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class cq : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class Level13Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal SpawnControllerHard gv;
+        internal SpawnControllerHard self;
 
-        public cq(SpawnControllerHard self_)
+        public Level13Generator(SpawnControllerHard self_)
         {
-            gv = self_;
+            self = self_;
         }
 
         /// <summary>
-        /// Like the other generator, this returns a new enumerator each time, so the sequence
+        /// Like Level12Generator, this returns a new enumerator each time, so the sequence
         /// restarts from its first state on every enumeration.
         /// </summary>
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new cr(gv);
+            return new Enumerator(self);
         }
 
         [Serializable]
-        internal sealed partial class cr : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal SpawnControllerHard gw;
+            internal SpawnControllerHard self;
 
-            public cr(SpawnControllerHard self_)
+            public Enumerator(SpawnControllerHard self_)
             {
                 // Only the controller reference is stored here. The enumerator's starting state is
                 // left at its base-class default.
-                gw = self_;
+                self = self_;
             }
         }
     }

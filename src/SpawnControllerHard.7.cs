@@ -7,9 +7,9 @@ using UnityScript.Lang;
 
 public partial class SpawnControllerHard : MonoBehaviour
 {
-    internal sealed partial class cq : GenericGenerator<WaitForSeconds>
+    internal sealed partial class Level13Generator : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class cr : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Each call runs one step of the wave and pauses for the time in the yielded
@@ -28,78 +28,78 @@ public partial class SpawnControllerHard : MonoBehaviour
                         // Spawn is called by name through UnityRuntimeServices.Invoke, not by a
                         // typed call. Renaming or changing the signature of EnemySpawner.Spawn
                         // breaks this only at run time, not at compile time.
-                        UnityRuntimeServices.Invoke(gw.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e2 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e2 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e2 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e2 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e2 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e2 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e2 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e2 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e2 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e2 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e2 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e2 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e2 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e2 }, typeof(MonoBehaviour));
                         result = Yield(2, new WaitForSeconds(2f));
                         break;
                     case 2:
-                        UnityRuntimeServices.Invoke(gw.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e3 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e3 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e3 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e3 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e3 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e3 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e3 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e3 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e3 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e3 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e3 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e3 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e3 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e3 }, typeof(MonoBehaviour));
                         result = Yield(3, new WaitForSeconds(2f));
                         break;
                     case 3:
-                        UnityRuntimeServices.Invoke(gw.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e4 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e4 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e4 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e4 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e4 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e4 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e4 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e4 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e4 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e4 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e4 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e4 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e4 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e4 }, typeof(MonoBehaviour));
                         result = Yield(4, new WaitForSeconds(2f));
                         break;
                     case 4:
-                        UnityRuntimeServices.Invoke(gw.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e5 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e5 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e5 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e5 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e5 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e5 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e5 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e5 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e5 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e5 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e5 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e5 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e5 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e5 }, typeof(MonoBehaviour));
                         // The pauses grow from here, 4, 6 and then 8 seconds, leaving more time
                         // between the later steps.
                         result = Yield(5, new WaitForSeconds(4f));
                         break;
                     case 5:
-                        UnityRuntimeServices.Invoke(gw.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
                         result = Yield(6, new WaitForSeconds(6f));
                         break;
                     // The outer points sp1 and sp7 get e6 while sp2 to sp6 get e7. Changing which
                     // enemy goes to which point changes the shape of this step.
                     case 6:
-                        UnityRuntimeServices.Invoke(gw.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e6 }, typeof(MonoBehaviour));
                         result = Yield(7, new WaitForSeconds(8f));
                         break;
                     // Final step: sp3 to sp5 get e8 and the other points get e7.
                     case 7:
-                        UnityRuntimeServices.Invoke(gw.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e8 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e8 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e8 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
-                        UnityRuntimeServices.Invoke(gw.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { gw.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp1.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp2.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp3.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e8 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp4.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e8 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp5.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e8 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp6.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
+                        UnityRuntimeServices.Invoke(self.sp7.GetComponent(typeof(EnemySpawner)), "Spawn", new object[1] { self.e7 }, typeof(MonoBehaviour));
                         // The return value of this Yield is not stored, so result stays false.
                         // MoveNext returns false, the coroutine ends here with no pause after this
                         // step, and state 1 is left for any further call.
@@ -120,26 +120,26 @@ public partial class SpawnControllerHard : MonoBehaviour
     /// Each enumeration runs the wave from its first step.
     /// </summary>
     [Serializable]
-    internal sealed class cs : GenericGenerator<WaitForSeconds>
+    internal sealed class Level14Generator : GenericGenerator<WaitForSeconds>
     {
         internal SpawnControllerHard controller;
 
-        public cs(SpawnControllerHard self_)
+        public Level14Generator(SpawnControllerHard self_)
         {
             controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new ct(controller);
+            return new Enumerator(controller);
         }
 
         [Serializable]
-        internal sealed class ct : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal SpawnControllerHard controller;
 
-            public ct(SpawnControllerHard self_)
+            public Enumerator(SpawnControllerHard self_)
             {
                 controller = self_;
             }
@@ -258,26 +258,26 @@ public partial class SpawnControllerHard : MonoBehaviour
     /// Boss sequence, which uses only spBoss1, spBoss2 and b1.
     /// </summary>
     [Serializable]
-    internal sealed class cu : GenericGenerator<WaitForSeconds>
+    internal sealed class Level15Generator : GenericGenerator<WaitForSeconds>
     {
         internal SpawnControllerHard controller;
 
-        public cu(SpawnControllerHard self_)
+        public Level15Generator(SpawnControllerHard self_)
         {
             controller = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new cv(controller);
+            return new Enumerator(controller);
         }
 
         [Serializable]
-        internal sealed class cv : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal SpawnControllerHard controller;
 
-            public cv(SpawnControllerHard self_)
+            public Enumerator(SpawnControllerHard self_)
             {
                 controller = self_;
             }
@@ -333,33 +333,33 @@ public partial class SpawnControllerHard : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class br : GenericGenerator<WaitForSeconds>
+    internal sealed partial class Level4Generator : GenericGenerator<WaitForSeconds>
     {
         /// <summary>
         /// The controller that this generator passes on to each new enumerator it creates.
         /// </summary>
-        internal SpawnControllerHard hb;
+        internal SpawnControllerHard self;
 
-        public br(SpawnControllerHard self_)
+        public Level4Generator(SpawnControllerHard self_)
         {
-            hb = self_;
+            self = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
             // A new enumerator is returned on each call, so every enumeration starts from its own
             // first state.
-            return new bs(hb);
+            return new Enumerator(self);
         }
 
         [Serializable]
-        internal sealed partial class bs : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal SpawnControllerHard fy;
+            internal SpawnControllerHard self;
 
-            public bs(SpawnControllerHard self_)
+            public Enumerator(SpawnControllerHard self_)
             {
-                fy = self_;
+                self = self_;
             }
         }
     }

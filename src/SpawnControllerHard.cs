@@ -169,51 +169,51 @@ public partial class SpawnControllerHard : MonoBehaviour {
     }
 
     public System.Collections.IEnumerator Level4() {
-        return new br(this).GetEnumerator();
+        return new Level4Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level5() {
-        return new SecondWaveGenerator(this).GetEnumerator();
+        return new Level5Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level6() {
-        return new bv(this).GetEnumerator();
+        return new Level6Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level7() {
-        return new bx(this).GetEnumerator();
+        return new Level7Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level8() {
-        return new cg(this).GetEnumerator();
+        return new Level8Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level9() {
-        return new ci(this).GetEnumerator();
+        return new Level9Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level10() {
-        return new ck(this).GetEnumerator();
+        return new Level10Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level11() {
-        return new cm(this).GetEnumerator();
+        return new Level11Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level12() {
-        return new co(this).GetEnumerator();
+        return new Level12Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level13() {
-        return new cq(this).GetEnumerator();
+        return new Level13Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level14() {
-        return new cs(this).GetEnumerator();
+        return new Level14Generator(this).GetEnumerator();
     }
 
     public System.Collections.IEnumerator Level15() {
-        return new cu(this).GetEnumerator();
+        return new Level15Generator(this).GetEnumerator();
     }
 
     public void Main() {
