@@ -61,12 +61,10 @@ public void Awake() {
 public void OnGUI()
   {
 
-  bool isTrue = true;
-  GUI_Display self = this;
 			GUI.skin = myGUISkin;
 			// The level 11 notice stays up until "Next Page" sets level11disp false, and it is
 			// never set true again in this class.
-			if (level == 11 && level11disp == isTrue)
+			if (level == 11 && level11disp == true)
 			{
 				GUI.Box(new Rect(Screen.width / 3, Screen.height / 6, 450, 350), "Look Out!");
 				if (GUI.Button(new Rect(Screen.width / 3 + 300, Screen.height / 5 + 270,100, 40), "Next Page"))
@@ -107,12 +105,12 @@ public void OnGUI()
 							new GUIContent(arrowTexture, "\n\nTower Firing Arrows \n\n   Cost:  40\n\n   Damage: Low \n\n   Range: High \n\n   Rate Of Fire: Fast \n\n   Target: Single \n\n   Can Attack Air")))
 			 {
 			   // The return skips all remaining GUI for this OnGUI pass, not just this button.
-			   if(aTower == isTrue)
+			   if(aTower == true)
 			   {
 			     return;
 			   }
 			   buttonHit = true;
-			   StartCoroutine(self.ButHit());
+			   StartCoroutine(ButHit());
 				// Only one placement script is enabled at a time. Each button turns its own script
 				// on and the other four off.
 				if (aTower == false)
@@ -128,12 +126,12 @@ public void OnGUI()
 			if (GUI.Button ( new Rect(200, Screen.height - 90, 64, 88), 
 							new GUIContent(cannonTexture, "\n\nTower Firing Cannon Balls \n\n   Cost:  70\n\n   Damage: Medium \n\n   Range: Medium \n\n   Rate Of Fire: Medium\n\n   Target: Small Splash")))
 			 {
-			   if(aTower == isTrue)
+			   if(aTower == true)
 			   {
 			     return;
 			   }
 			   buttonHit = true;
-			   StartCoroutine(self.ButHit());
+			   StartCoroutine(ButHit());
 				if (aTower == false)
 				{
 					otherScript1.enabled = true;
@@ -146,12 +144,12 @@ public void OnGUI()
 			if (GUI.Button ( new Rect(270, Screen.height - 90, 64, 88), 
 							new GUIContent(fireTexture, "\n\nTower Firing Fire Balls \n\n   Cost:  250\n\n   Damage: High \n\n   Range: Low \n\n   Rate Of Fire: Low \n\n   Target: Splash")))
 			 {
-			   if(aTower == isTrue)
+			   if(aTower == true)
 			   {
 			     return;
 			   }
 			   buttonHit = true;
-			   StartCoroutine(self.ButHit());
+			   StartCoroutine(ButHit());
 				if (aTower == false)
 				{
 					otherScript1.enabled = false;
@@ -165,12 +163,12 @@ public void OnGUI()
 			if (GUI.Button ( new Rect(340, Screen.height - 90, 64, 88), 
 							new GUIContent(lightTexture, "\n\nTower Striking Lightning\n\n   Cost:  600\n\n   Damage: Very High \n\n   Range: Low \n\n   Rate Of Fire: Very High \n\n   Target: Single \n\n   Can Attack Air")))
 			 {
-			   if(aTower == isTrue)
+			   if(aTower == true)
 			   {
 			     return;
 			   }
 			   buttonHit = true;
-			   StartCoroutine(self.ButHit());
+			   StartCoroutine(ButHit());
 				if (aTower == false)
 				{
 					otherScript1.enabled = false;
@@ -184,12 +182,12 @@ public void OnGUI()
 			if (GUI.Button ( new Rect(410, Screen.height - 90, 64, 88), 
 							new GUIContent(doomTexture, "\n\nTower Firing Pure Magic\n\n   Cost:  1000\n\n   Damage: Very High \n\n   Range: High\n\n   Rate Of Fire: Slow\n\n   Target: Large Splash")))
 			 {
-			   if(aTower == isTrue)
+			   if(aTower == true)
 			   {
 			     return;
 			   }
 			   buttonHit = true;
-			   StartCoroutine(self.ButHit());
+			   StartCoroutine(ButHit());
 				if (aTower == false)
 				{
 					otherScript1.enabled = false;
@@ -305,7 +303,7 @@ public void OnGUI()
 	
 			// Tutorial pages 0 to 2 advance on "Next Page"; reaching 3 closes the tutorial for
 			// good.
-			if (intro == isTrue)
+			if (intro == true)
 			{
 				if (pagecount == 0)
 				{

@@ -11,7 +11,6 @@ public GUISkin myGUISkin;
 public void  OnGUI (){
 
 
-			bool isTrue = true;
 			GUI.skin = myGUISkin;
 			// Scene shown when lives run out.
 			GUI.Box(new Rect(Screen.width / 3,Screen.height / 18,300,320), "\n\n     From the top of your tower,\n     you see the town you were \n     supposed to protect burning.\n\n\n     The enemy soldiers you let \n     through the defensive line\n     run through it's streets \n     burning and pillaging.\n\n\n     GAMEOVER");
@@ -19,7 +18,7 @@ public void  OnGUI (){
 			if (GUI.Button (new Rect(Screen.width / 3 + 50, Screen.height / 5 + 150, 200, 100), "Return to Main Menu"))
 			{
 			// Scene 2 loads only if it can be loaded; otherwise the click does nothing.
-			if(Application.CanStreamedLevelBeLoaded(2) == isTrue)
+			if(Application.CanStreamedLevelBeLoaded(2) == true)
 			{
 			Application.LoadLevel(2);
 			}

@@ -17,7 +17,6 @@ public float distance;
 
 public void  Update (){
 	
-			Gun self = this;
 			// distance holds the last enemy measured in EnemyTracker, not always the current
 			// target's.
 			if (distance > attackRange)
@@ -29,7 +28,7 @@ public void  Update (){
 			// rate.
 			if(timer >= 2)
 			{
-				self.EnemyTracker();
+				EnemyTracker();
 				timer = 0;
 			}
 

@@ -18,17 +18,16 @@ public Texture2D hpBack;
 public Texture2D hpFront;
 
 public void  Update (){
-			bool isTrue = true;
-			Ray ray = ((Component)this).camera.ScreenPointToRay (Input.mousePosition);
+			Ray ray = camera.ScreenPointToRay (Input.mousePosition);
 			// Checks only layer 9, up to 2000 units. The hit object needs a rigidbody with a
 			// DamageReceiver holding startHits and hitPoints.
 			int layerMask = 1 << 9;
 			bool hitit = Physics.Raycast (ray, out hit, 2000f, layerMask);
-			if (hitit == isTrue)
+			if (hitit == true)
 			{
 				on = true;
-				hpTotal = Convert.ToInt32(RuntimeServices.GetProperty(((Component)hit.rigidbody).GetComponent(typeof(DamageReceiver)), "startHits"));
-				hpLeft = Convert.ToInt32(RuntimeServices.GetProperty(((Component)hit.rigidbody).GetComponent(typeof(DamageReceiver)), "hitPoints"));
+				hpTotal = Convert.ToInt32(RuntimeServices.GetProperty(hit.rigidbody.GetComponent(typeof(DamageReceiver)), "startHits"));
+				hpLeft = Convert.ToInt32(RuntimeServices.GetProperty(hit.rigidbody.GetComponent(typeof(DamageReceiver)), "hitPoints"));
 
 			}
 			else

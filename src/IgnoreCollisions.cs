@@ -7,7 +7,7 @@ public class IgnoreCollisions : MonoBehaviour {
 /// When this collider touches anything, later collisions with that same collider are turned off.
 /// </summary>
 public  void  OnCollisionEnter ( Collision collision  ){
-			Physics.IgnoreCollision(((Component)collision.collider).collider, ((Component)this).collider);
+			Physics.IgnoreCollision(collision.collider.collider, collider);
 
 }
 public void Main (){}

@@ -11,7 +11,7 @@ public class InfoDisplay : MonoBehaviour {
 public void  Update (){
 			if (Input.GetMouseButtonDown(0))
 			{
-				Ray ray = ((Component)this).camera.ScreenPointToRay (Input.mousePosition);
+				Ray ray = camera.ScreenPointToRay (Input.mousePosition);
 				RaycastHit hit = new RaycastHit();
 				if (Physics.Raycast (ray, out hit))
 				{

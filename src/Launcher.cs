@@ -21,28 +21,28 @@ public void  Fire (){
 			
 			// towerLevel 1 to 3 picks projectiles[0] to [2]. Any other value spawns nothing, and
 			// the previous projectile is reused below.
-			if(RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(UpgradeGUI)), "towerLevel"), 1))
+			if(RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(GetComponent(typeof(UpgradeGUI)), "towerLevel"), 1))
 			{
 			instantiatedProjectile = (Rigidbody)GameObject.Instantiate(projectiles[0], transform.position, transform.rotation);
 			}
-			if(RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(UpgradeGUI)), "towerLevel"), 2))
+			if(RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(GetComponent(typeof(UpgradeGUI)), "towerLevel"), 2))
 			{
 			instantiatedProjectile = (Rigidbody)GameObject.Instantiate(projectiles[1], transform.position, transform.rotation);
 			}
-			if(RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(UpgradeGUI)), "towerLevel"), 3))
+			if(RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(GetComponent(typeof(UpgradeGUI)), "towerLevel"), 3))
 			{
 			instantiatedProjectile = (Rigidbody)GameObject.Instantiate(projectiles[2], transform.position, transform.rotation);
 			}
 				// The spawned projectile must have a "Damager" component with DamageChanger, which
 				// receives the current damage.
-				UnityRuntimeServices.Invoke(((Component)instantiatedProjectile).GetComponent("Damager"), "DamageChanger", new object[]{damage}, typeof(MonoBehaviour));
+				UnityRuntimeServices.Invoke(instantiatedProjectile.GetComponent("Damager"), "DamageChanger", new object[]{damage}, typeof(MonoBehaviour));
 
 				instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, initialSpeed));
 				// Stops the shot colliding with the tower's own root collider.
-				Physics.IgnoreCollision(((Component)instantiatedProjectile).collider, ((Component)((Component)transform.root).collider).collider);
+				Physics.IgnoreCollision(instantiatedProjectile.collider, transform.root.collider.collider);
 
-				if(!((Component)this).audio.isPlaying)
-					((Component)this).audio.Play();
+				if(!audio.isPlaying)
+					audio.Play();
 				// The next shot is allowed only once Time.time passes this value; reloadTime 0.5
 				// at time 10 allows a shot after 10.5.
 				lastShot = Time.time + reloadTime;

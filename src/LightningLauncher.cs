@@ -25,8 +25,7 @@ public class LightningLauncher : MonoBehaviour
         if (array.Length > 0)
         {
             LR.enabled = true;
-            GameObject[] array2 = array;
-            foreach (GameObject gameObject in array2)
+            foreach (GameObject gameObject in array)
             {
                 float num2 = Vector3.Distance(gameObject.transform.position, transform.position);
                 if (num2 < attackRange) target = gameObject;

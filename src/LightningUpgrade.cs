@@ -14,16 +14,15 @@ public class LightningUpgrade : MonoBehaviour
  
  public void OnMouseDown()
  {
-	 bool a = true;
 	 // The static flag allows only one lightning tower to be selected at a time.
-	 if (LightningUpgradeGUI.isSelected == a)
+	 if (LightningUpgradeGUI.isSelected == true)
 	 {
 	 }
 	 else
 	 {
 	     renderer.material.color = Color.green;
-	     ( ((Transform)other).GetComponent<LightningUpgradeGUI>() ).enabled = a;
-	     LightningUpgradeGUI.isSelected = a;
+	     ( ((Transform)other).GetComponent<LightningUpgradeGUI>() ).enabled = true;
+	     LightningUpgradeGUI.isSelected = true;
 	 }
  }
  

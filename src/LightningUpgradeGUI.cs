@@ -26,8 +26,7 @@ public class LightningUpgradeGUI : MonoBehaviour
  /// </summary>
  public void OnGUI(){
 	GUI.skin = myGUISkin;
-     bool on = true;
-     isSelected = on;
+     isSelected = true;
      // Damage caps at level 3. Example: from level 1, two upgrades reach 3.
      bool damUpgrade = towerLevel < 3;
      if (damUpgrade == true) {

@@ -18,6 +18,6 @@ public class ScoreAndBounds : MonoBehaviour
         int num = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Boo.Lang.Runtime.RuntimeServices.Invoke(gameObject.GetComponent(typeof(DamageReceiver)), "getGoldWorth", new object[0]), 2));
         DisplayObject.SendMessage("MinusLife");
         DisplayObject.SendMessage("MinusGold", num);
-        UnityEngine.Object.Destroy(Boo.Lang.Runtime.RuntimeServices.Coerce(collision.gameObject, typeof(UnityEngine.Object)) as UnityEngine.Object);
+        UnityEngine.Object.Destroy(collision.gameObject);
     }
 }

@@ -101,8 +101,6 @@ public class SpawnControllerFLOOD : MonoBehaviour
 
 	public void Update()
 	{
-		// Local alias for this, used for the spawn calls.
-		SpawnControllerFLOOD spawnControllerFLOOD = this;
 		// Nothing spawns until Level1 turns on on; Level1 is the only shown code that sets it.
 		if (!this.on)
 		{
@@ -111,13 +109,13 @@ public class SpawnControllerFLOOD : MonoBehaviour
 		// Kill-count bands are checked in order, each one half-open: at least the lower bound and
 		// below the upper bound. With the defaults, 0 to 49 kills spawns e1 everywhere, 50 to 99
 		// alternates e1 and e2, 100 to 149 spawns e2 everywhere, and so on.
-		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), 0)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range1)))
+		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), 0)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range1)))
 		{
 			// A wave fires once counter reaches increment, so the first wave in a band can come
 			// straight away if time built up in the band before it.
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e1);
+				SpawnAll(this.e1);
 				// The timer is set back to zero instead of having increment taken off, so time
 				// past the threshold is dropped and waves come a little more than increment
 				// seconds apart.
@@ -127,146 +125,146 @@ public class SpawnControllerFLOOD : MonoBehaviour
 			// at zero plus this frame's deltaTime.
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range1)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range2)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range1)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range2)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e1, this.e2);
+				SpawnInterval(this.e1, this.e2);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range2)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range3)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range2)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range3)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e2);
+				SpawnAll(this.e2);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range3)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range4)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range3)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range4)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e2, this.e3);
+				SpawnInterval(this.e2, this.e3);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range4)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range5)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range4)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range5)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e3);
+				SpawnAll(this.e3);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range5)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range6)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range5)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range6)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e3, this.e4);
+				SpawnInterval(this.e3, this.e4);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range6)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range7)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range6)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range7)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e4);
+				SpawnAll(this.e4);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range7)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range8)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range7)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range8)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e4, this.e5);
+				SpawnInterval(this.e4, this.e5);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range8)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range9)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range8)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range9)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e5);
+				SpawnAll(this.e5);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range9)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range10)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range9)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range10)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e5, this.e6);
+				SpawnInterval(this.e5, this.e6);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range10)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range11)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range10)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range11)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e6);
+				SpawnAll(this.e6);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range11)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range12)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range11)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range12)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e6, this.e7);
+				SpawnInterval(this.e6, this.e7);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range12)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range13)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range12)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range13)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e7);
+				SpawnAll(this.e7);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range13)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range14)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range13)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range14)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e7, this.e8);
+				SpawnInterval(this.e7, this.e8);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range14)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range15)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range14)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range15)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e8);
+				SpawnAll(this.e8);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range15)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range16)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range15)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range16)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e8, this.e9);
+				SpawnInterval(this.e8, this.e9);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range16)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range17)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range16)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range17)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e9);
+				SpawnAll(this.e9);
 				this.counter = 0;
 				// From this band on the wait between waves is 10 seconds instead of 3, and it
 				// stays 10 for every later band because increment is never set back.
@@ -274,25 +272,25 @@ public class SpawnControllerFLOOD : MonoBehaviour
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range17)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range18)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range17)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range18)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnInterval(this.e9, this.e10);
+				SpawnInterval(this.e9, this.e10);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range18)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range19)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range18)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range19)))
 		{
 			if (!(this.counter < this.increment))
 			{
-				spawnControllerFLOOD.SpawnAll(this.e10);
+				SpawnAll(this.e10);
 				this.counter = 0;
 			}
 			this.counter += Time.deltaTime;
 		}
-		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range19)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(((Component)this).GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range20)))
+		else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range19)) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetProperty(GetComponent(typeof(GUI_Display)), "deadEnemies"), this.range20)))
 		{
 			// Reaching the band from 950 up to 1000 kills loads scene index 7 at once, with no
 			// spawn timer; at 1000 or more kills no band matches and Update does nothing.
@@ -347,8 +345,7 @@ public class SpawnControllerFLOOD : MonoBehaviour
 	/// </summary>
 	public void Level1()
 	{
-		SpawnControllerFLOOD spawnControllerFLOOD = this;
-		spawnControllerFLOOD.SpawnAll(this.e1);
+		SpawnAll(this.e1);
 		this.on = true;
 	}
 

@@ -31,7 +31,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e2);
                         // Delays after each step in this sequence are 2, 2, 2, 4, 6 and 8 seconds,
                         // so the last step fires 2+2+2+4+6+8 = 24 seconds after the first.
-                        result = Yield(3, new WaitForSeconds((float)2));
+                        result = Yield(3, new WaitForSeconds(2f));
                         break;
                     case 3:
                         SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e3);
@@ -41,7 +41,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e3);
                         SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e3);
                         SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e3);
-                        result = Yield(4, new WaitForSeconds((float)2));
+                        result = Yield(4, new WaitForSeconds(2f));
                         break;
                     case 4:
                         SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e4);
@@ -51,7 +51,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e4);
                         SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e4);
                         SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e4);
-                        result = Yield(5, new WaitForSeconds((float)4));
+                        result = Yield(5, new WaitForSeconds(4f));
                         break;
                     case 5:
                         SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e5);
@@ -61,7 +61,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e5);
                         SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e5);
                         SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e5);
-                        result = Yield(6, new WaitForSeconds((float)6));
+                        result = Yield(6, new WaitForSeconds(6f));
                         break;
                     case 6:
                         // Only the outer spawn points, sp1 and sp7, get e4 here. The five middle
@@ -73,7 +73,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e6);
                         SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e6);
                         SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e4);
-                        result = Yield(7, new WaitForSeconds((float)8));
+                        result = Yield(7, new WaitForSeconds(8f));
                         break;
                     case 7:
                         SpawnAt(self.sp1.GetComponent(typeof(EnemySpawner)), self.e5);
@@ -86,7 +86,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         // The return value of Yield is not kept, so MoveNext returns false here.
                         // The sequence moves to state 1 and ends right after these spawns, with no
                         // trailing wait.
-                        Yield(1, (WaitForSeconds)null);
+                        Yield(1, null);
                         break;
                     default:
                         // This is the first step, reached while _state is still at its initial
@@ -99,7 +99,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(self.sp5.GetComponent(typeof(EnemySpawner)), self.e1);
                         SpawnAt(self.sp6.GetComponent(typeof(EnemySpawner)), self.e1);
                         SpawnAt(self.sp7.GetComponent(typeof(EnemySpawner)), self.e1);
-                        result = Yield(2, new WaitForSeconds((float)2));
+                        result = Yield(2, new WaitForSeconds(2f));
                         break;
                 }
                 return result;
@@ -161,7 +161,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp3.GetComponent(typeof(EnemySpawner)), controller.e6);
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e6);
-                        result = Yield(3, new WaitForSeconds((float)2));
+                        result = Yield(3, new WaitForSeconds(2f));
                         break;
                     case 3:
                         SpawnAt(controller.sp1.GetComponent(typeof(EnemySpawner)), controller.e4);
@@ -169,7 +169,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp3.GetComponent(typeof(EnemySpawner)), controller.e6);
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e6);
-                        result = Yield(4, new WaitForSeconds((float)2));
+                        result = Yield(4, new WaitForSeconds(2f));
                         break;
                     case 4:
                         SpawnAt(controller.sp1.GetComponent(typeof(EnemySpawner)), controller.e4);
@@ -177,7 +177,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp3.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e6);
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e6);
-                        result = Yield(5, new WaitForSeconds((float)2));
+                        result = Yield(5, new WaitForSeconds(2f));
                         break;
                     case 5:
                         SpawnAt(controller.sp1.GetComponent(typeof(EnemySpawner)), controller.e4);
@@ -187,24 +187,24 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e6);
                         SpawnAt(controller.sp6.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp7.GetComponent(typeof(EnemySpawner)), controller.e4);
-                        result = Yield(6, new WaitForSeconds((float)2));
+                        result = Yield(6, new WaitForSeconds(2f));
                         break;
                     case 6:
                         // Cases 6 to 8 spawn only from sp6 and sp7, giving three identical
                         // 2-second pulses on those two points.
                         SpawnAt(controller.sp6.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp7.GetComponent(typeof(EnemySpawner)), controller.e4);
-                        result = Yield(7, new WaitForSeconds((float)2));
+                        result = Yield(7, new WaitForSeconds(2f));
                         break;
                     case 7:
                         SpawnAt(controller.sp6.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp7.GetComponent(typeof(EnemySpawner)), controller.e4);
-                        result = Yield(8, new WaitForSeconds((float)2));
+                        result = Yield(8, new WaitForSeconds(2f));
                         break;
                     case 8:
                         SpawnAt(controller.sp6.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp7.GetComponent(typeof(EnemySpawner)), controller.e4);
-                        result = Yield(9, new WaitForSeconds((float)2));
+                        result = Yield(9, new WaitForSeconds(2f));
                         break;
                     case 9:
                         // This step spawns e8, which appears in no other step of this sequence.
@@ -213,7 +213,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp3.GetComponent(typeof(EnemySpawner)), controller.e4);
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e7);
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e8);
-                        result = Yield(10, new WaitForSeconds((float)2));
+                        result = Yield(10, new WaitForSeconds(2f));
                         break;
                     case 10:
                         SpawnAt(controller.sp1.GetComponent(typeof(EnemySpawner)), controller.e4);
@@ -221,7 +221,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp3.GetComponent(typeof(EnemySpawner)), controller.e6);
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e6);
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e7);
-                        result = Yield(11, new WaitForSeconds((float)2));
+                        result = Yield(11, new WaitForSeconds(2f));
                         break;
                     case 11:
                         // The last step spawns e9 and e10 from sp3, sp5 and sp4 only. The order
@@ -232,7 +232,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e10);
                         // The Yield result is dropped as in Level11, so MoveNext
                         // returns false and the sequence ends without a wait after this spawn.
-                        Yield(1, (WaitForSeconds)null);
+                        Yield(1, null);
                         break;
                     default:
                         // This is the first step of this sequence. Only the first five spawn
@@ -242,7 +242,7 @@ public partial class SpawnControllerHard : MonoBehaviour
                         SpawnAt(controller.sp3.GetComponent(typeof(EnemySpawner)), controller.e6);
                         SpawnAt(controller.sp4.GetComponent(typeof(EnemySpawner)), controller.e5);
                         SpawnAt(controller.sp5.GetComponent(typeof(EnemySpawner)), controller.e6);
-                        result = Yield(2, new WaitForSeconds((float)2));
+                        result = Yield(2, new WaitForSeconds(2f));
                         break;
                 }
                 return result;

@@ -26,9 +26,8 @@ public partial class SpawnControllerHard : MonoBehaviour
 			/// </summary>
 			public override bool MoveNext()
 			{
-				int num = _state;
 				bool result = default(bool);
-				switch (num)
+				switch (_state)
 				{
 					// State 1 is the finished state. It spawns nothing and returns false, so
 					// calling MoveNext again after the wave has ended is harmless.
@@ -163,9 +162,8 @@ public partial class SpawnControllerHard : MonoBehaviour
 			/// </summary>
 			public override bool MoveNext()
 			{
-				int num = _state;
 				bool result = default(bool);
-				switch (num)
+				switch (_state)
 				{
 					case 1:
 						break;

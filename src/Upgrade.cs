@@ -15,9 +15,8 @@ public class Upgrade : MonoBehaviour
  
  public void OnMouseDown()
  {
-     bool a = true;
      // The static flag allows only one tower to be selected at a time.
-     if (UpgradeGUI.isSelected == a)
+     if (UpgradeGUI.isSelected == true)
      {
      }
      else
@@ -25,8 +24,8 @@ public class Upgrade : MonoBehaviour
 	     // switchIt drives the deselect box drawn in OnGUI.
 	     switchIt = true;
 	     renderer.material.color = Color.green;
-	     ( ((Transform)other).GetComponent<UpgradeGUI>() ).enabled = a;
-	     UpgradeGUI.isSelected = a;
+	     ( ((Transform)other).GetComponent<UpgradeGUI>() ).enabled = true;
+	     UpgradeGUI.isSelected = true;
      }
  }
  
