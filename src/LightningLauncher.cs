@@ -21,14 +21,14 @@ public class LightningLauncher : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        GameObject[] array = GameObject.FindGameObjectsWithTag("Enemy");
-        if (array.Length > 0)
+        GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+        if (enemies.Length > 0)
         {
             LR.enabled = true;
-            foreach (GameObject gameObject in array)
+            foreach (GameObject enemy in enemies)
             {
-                float num2 = Vector3.Distance(gameObject.transform.position, transform.position);
-                if (num2 < attackRange) target = gameObject;
+                float distance = Vector3.Distance(enemy.transform.position, transform.position);
+                if (distance < attackRange) target = enemy;
             }
             if (target == null) LR.enabled = false;
             else if (CanSeeTarget()) Fire();

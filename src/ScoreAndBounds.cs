@@ -15,9 +15,9 @@ public class ScoreAndBounds : MonoBehaviour
         // Looks the object up by name and needs a DamageReceiver on whatever is found.
         GameObject gameObject = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.GetProperty(collision.gameObject, "name"), typeof(string)) as string);
         // The result is truncated to whole gold, so a worth of 25 costs 12.
-        int num = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Boo.Lang.Runtime.RuntimeServices.Invoke(gameObject.GetComponent(typeof(DamageReceiver)), "getGoldWorth", new object[0]), 2));
+        int halfWorth = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", Boo.Lang.Runtime.RuntimeServices.Invoke(gameObject.GetComponent(typeof(DamageReceiver)), "getGoldWorth", new object[0]), 2));
         DisplayObject.SendMessage("MinusLife");
-        DisplayObject.SendMessage("MinusGold", num);
+        DisplayObject.SendMessage("MinusGold", halfWorth);
         UnityEngine.Object.Destroy(collision.gameObject);
     }
 }
